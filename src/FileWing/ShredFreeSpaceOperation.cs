@@ -1,0 +1,69 @@
+using System.Windows.Forms;
+
+namespace FileWing
+{
+    class ShredFreeSpaceOperation : Operation
+    {
+        private string drive;
+        internal ShredderVolumeAPI.UpdateProgressCallback callbackMethod { get; set; }
+        private ShredderVolumeAPI.ShredderAlgo algorithm;
+        private long llMethod;
+        private bool running;
+        public ShredFreeSpaceOperation(string driveletter, ShredderVolumeAPI.ShredderAlgo algo)
+        {
+            drive = driveletter;
+            algorithm = algo;
+            // Built once from the chosen algorithm with the other arguments set to 0, and reused
+            // for every start.
+            llMethod = ShredderVolumeAPI.MakeMethod(algo, 0, 0, 0);
+        }
+
+        public bool executeOperation()
+        {
+            running = true;
+            return ShredderVolumeAPI.StartShredder(drive, callbackMethod, llMethod);
+        }
+
+        public void AbortOperation()
+        {
+            // Does nothing unless a start was attempted. The running flag is cleared by the queued
+            // UI delegate, not directly here.
+            if(running)
+                try{
+                    MethodInvoker mi;
+                    mi = () =>
+                             {
+                                 Model.log("Aborting...");
+                                 running = false;
+                                 Controller.AbortShredding();
+                             };
+                    // BeginInvoke queues the UI-side abort without waiting, so StopShredder runs
+                    // immediately after.
+                    View.Instance.BeginInvoke(mi);
+                    ShredderVolumeAPI.StopShredder(drive);
+                }
+                catch (System.InvalidOperationException e)
+                {
+                    // If BeginInvoke throws, for example because the view has no handle,
+                    // StopShredder is not reached.
+                    Model.log("InvalidOperationException soaked: " + e.Message);
+                    return;
+                }
+                catch (System.NullReferenceException e)
+                {
+                    Model.log("NullException soaked: " + e.Message);
+                    return;
+                }
+        }
+
+        public void SetCallBackMethod(ShredderVolumeAPI.UpdateProgressCallback Callback)
+        {
+            callbackMethod = Callback;
+        }
+
+        public string getDrive()
+        {
+            return drive;
+        }
+    }
+}
