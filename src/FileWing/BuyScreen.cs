@@ -40,7 +40,7 @@ namespace FileWing
             }
             catch (Exception exc)
             {
-                AbBugReporter.StaticBugReporter.ReportBug(exc);
+                AbUpdateBugReporter.UpdateBugReporter.ReportBug(exc);
             }
         }
 

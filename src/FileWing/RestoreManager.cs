@@ -222,7 +222,7 @@ namespace FileWing {
                         // The target is chosen before the shell restores the file: the name, then
                         // "Copy of name", then "Copy 2 of name" and so on. Example: if a.txt and
                         // "Copy of a.txt" both exist, the target is "Copy 2 of a.txt".
-                        String fn = r.File.Substring(r.File.LastIndexOf('\\') + 1);
+                        String fn = r.File.Substring(r.File.LastIndexOfAny(new[] { '\\', '/' }) + 1);
 
                         if (!Model.SelectedRecoveryPath.EndsWith("\\"))
                             path = Model.SelectedRecoveryPath + "\\";
@@ -320,7 +320,7 @@ namespace FileWing {
                 bool fileExistent = File.Exists(r.File);
                 bool newFileExists = false;
                 if (newName)
-                    newFileExists = File.Exists(tgtDir);
+                    newFileExists = File.Exists(tgtDir + filename);
                 else
                     newFileExists = File.Exists(r.File);
                 if (newName) {

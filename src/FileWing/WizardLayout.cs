@@ -6,7 +6,6 @@ using AbSettingsKeeper;
 using DorleLix;
 using AbLiteRegistration;
 
-using ShellLib;
 
 namespace FileWing
 { 

@@ -48,5 +48,23 @@ namespace FileWing.Properties {
                 return ((int)(this["UpdateInterval"]));
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://shop.example/de/filewing")]
+        public string buyLinkDe {
+            get {
+                return ((string)(this["buyLinkDe"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://shop.example/en/filewing")]
+        public string buyLinkEn {
+            get {
+                return ((string)(this["buyLinkEn"]));
+            }
+        }
     }
 }
