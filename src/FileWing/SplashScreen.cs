@@ -72,6 +72,9 @@ namespace FileWing
                 // The timer has usually stopped at full opacity, so it must be restarted for the
                 // close to progress.
                 frmSplash.timerOpacity.Enabled = true;
+                // Mono's text drawing is not safe across threads, so the main window is built only
+                // after the splash has faded out.
+                ms_oThread.Join();
 			}
 		}
 
@@ -102,6 +105,8 @@ namespace FileWing
             ms_oThread = new Thread(new ThreadStart(SplashScreen.ShowForm));
             ms_oThread.IsBackground = true;
             ms_oThread.Start();
+            while (frmSplash == null)
+                Thread.Sleep(10);
 
         }
 
