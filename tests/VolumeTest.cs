@@ -33,6 +33,21 @@ namespace FileWing.Tests
         }
 
         [Test]
+        public void StoppedRunEndsEarlyWithoutTemporaryFile()
+        {
+            ChooseDrive(Get<LabelControl>(view, "shredfreespacelabel"), 0);
+            Get<ComboBox>(view, "comboAlgorithm").SelectedItem = ShredderVolumeAPI.ShredderAlgo.Gutman;
+            Click(view, "buttonStartVolume");
+            WaitFor(() => Get<ProgressBar>(view, "progressBarVolume").Value > 0);
+
+            Click(view, "buttonStartVolume");
+
+            WaitFor(() => status.Text == "Ready.");
+            WaitFor(() => Directory.GetFileSystemEntries(Drive1).Length == 0);
+            Assert.AreEqual("Start", Get<Button>(view, "buttonStartVolume").Text);
+        }
+
+        [Test]
         public void FormatEmptiesTheDriveAndRecordsItsLabel()
         {
             Directory.CreateDirectory(Path.Combine(Drive2, "docs"));
