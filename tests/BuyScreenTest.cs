@@ -14,7 +14,7 @@ namespace FileWing.Tests
             view.tooltip("Something went wrong");
 
             Assert.AreEqual("Something went wrong", TooltipText());
-            Form window = (Form)Get<Control>(Find<ToolTipControl>(Application.OpenForms[Application.OpenForms.Count - 1])[0], "labelControl1").TopLevelControl;
+            Form window = Application.OpenForms[Application.OpenForms.Count - 1];
             WaitFor(() => window.Opacity >= 1);
             Call(Find<ToolTipControl>(window)[0], "labelControl1_Click", null, EventArgs.Empty);
             Assert.IsTrue(window.IsDisposed);
