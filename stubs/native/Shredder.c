@@ -9,6 +9,8 @@
 #include <sys/stat.h>
 #include <unistd.h>
 
+#include "utf16.h"
+
 #define CHUNK 65536
 
 typedef int (*deleted_fn)(const uint16_t *name);
@@ -20,49 +22,6 @@ static int count, algo = 1;
 static uint8_t pass_data, final_data;
 static uint16_t rewrite_count;
 static volatile int running, stop_flag;
-
-static size_t wlen(const uint16_t *s)
-{
-    size_t n = 0;
-    while (s[n])
-        n++;
-    return n;
-}
-
-/* UTF-16 to UTF-8, with '\' mapped to '/'. */
-static char *to_path(const uint16_t *s)
-{
-    size_t n = wlen(s), i;
-    char *o = malloc(n * 3 + 1), *p = o;
-    for (i = 0; i < n; i++)
-    {
-        uint32_t c = s[i];
-        if (c >= 0xD800 && c < 0xDC00 && s[i + 1] >= 0xDC00 && s[i + 1] < 0xE000)
-            c = 0x10000 + ((c - 0xD800) << 10) + (s[++i] - 0xDC00);
-        if (c < 0x80)
-            *p++ = c == '\\' ? '/' : (char)c;
-        else if (c < 0x800)
-        {
-            *p++ = 0xC0 | c >> 6;
-            *p++ = 0x80 | (c & 0x3F);
-        }
-        else if (c < 0x10000)
-        {
-            *p++ = 0xE0 | c >> 12;
-            *p++ = 0x80 | (c >> 6 & 0x3F);
-            *p++ = 0x80 | (c & 0x3F);
-        }
-        else
-        {
-            *p++ = 0xF0 | c >> 18;
-            *p++ = 0x80 | (c >> 12 & 0x3F);
-            *p++ = 0x80 | (c >> 6 & 0x3F);
-            *p++ = 0x80 | (c & 0x3F);
-        }
-    }
-    *p = 0;
-    return o;
-}
 
 static int pass_count(void)
 {
@@ -155,14 +114,14 @@ int StartShredder(deleted_fn deleted, progress_fn progress)
     buf = malloc(CHUNK);
     for (i = 0; i < n; i++)
     {
-        char *p = to_path(names[i]);
+        char *p = to_utf8(names[i], 1);
         total += (stat(p, &st) == 0 ? (int64_t)st.st_size * passes : 0) + 1;
         free(p);
     }
 
     for (i = 0; i < n && !stop_flag; i++)
     {
-        char *p = to_path(names[i]);
+        char *p = to_utf8(names[i], 1);
         int fd = open(p, O_WRONLY), good = fd >= 0 && fstat(fd, &st) == 0 && S_ISREG(st.st_mode);
         size = good ? st.st_size : 0;
         for (pass = 0; good && pass < passes && !stop_flag; pass++)
