@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -73,6 +74,12 @@ namespace FileWing.Tests
             WaitFor(() => TooltipText() != null && TooltipText().StartsWith("The drive is not ready."));
             Assert.AreEqual("The drive could not be shredded.", status.Text);
             Assert.AreEqual("Start", Get<Button>(view, "buttonStartVolume").Text);
+            Assert.AreEqual(Color.Red, status.ForeColor);
+
+            Get<ComboBox>(view, "comboDrive").SelectedIndex = 1;
+
+            Assert.AreEqual("The drive is ready to be shredded.", status.Text);
+            Assert.AreEqual(Color.Black, status.ForeColor);
         }
     }
 }

@@ -314,6 +314,7 @@ namespace FileWing
 
         private void comboDrive_SelectedIndexChanged(object sender, EventArgs e)
         {
+            labelStatus.ForeColor = Color.Black;
             if (comboDrive.SelectedItem != null)
                 Controller.checkForProblems(comboDrive.SelectedItem.ToString(), labelStatus);
             else
@@ -531,7 +532,7 @@ namespace FileWing
             this.deletedatalabel.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
             this.deletedatalabel.Appearance.Options.UseFont = true;
             this.deletedatalabel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.deletedatalabel.Location = new System.Drawing.Point(158, 10);
+            this.deletedatalabel.Location = new System.Drawing.Point(134, 10);
             this.deletedatalabel.Name = "deletedatalabel";
             this.deletedatalabel.Size = new System.Drawing.Size(140, 20);
             this.deletedatalabel.Tag = FileWing.WizardLayout.DeleteFiles;
@@ -543,7 +544,7 @@ namespace FileWing
             this.shredfreespacelabel.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
             this.shredfreespacelabel.Appearance.Options.UseFont = true;
             this.shredfreespacelabel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.shredfreespacelabel.Location = new System.Drawing.Point(304, 10);
+            this.shredfreespacelabel.Location = new System.Drawing.Point(267, 10);
             this.shredfreespacelabel.Name = "shredfreespacelabel";
             this.shredfreespacelabel.Size = new System.Drawing.Size(140, 20);
             this.shredfreespacelabel.Tag = FileWing.WizardLayout.ShredFreeSpace;
@@ -555,7 +556,7 @@ namespace FileWing
             this.formatlabel.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
             this.formatlabel.Appearance.Options.UseFont = true;
             this.formatlabel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.formatlabel.Location = new System.Drawing.Point(450, 10);
+            this.formatlabel.Location = new System.Drawing.Point(454, 10);
             this.formatlabel.Name = "formatlabel";
             this.formatlabel.Size = new System.Drawing.Size(140, 20);
             this.formatlabel.Tag = FileWing.WizardLayout.Format;
