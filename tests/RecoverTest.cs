@@ -79,6 +79,20 @@ namespace FileWing.Tests
         }
 
         [Test]
+        public void FailedRecoveryStillEndsTheProgress()
+        {
+            TrashOnDrive(Drive1, "gone.txt", null);
+            Row row = Scan(1)[0];
+            Restore(row);
+
+            Assert.AreEqual(100, Get<ProgressBar>(view, "progressBarRecover").Value);
+            Assert.AreEqual("0 files recovered", Get<Label>(view, "labelRecoverInfo").Text);
+            Assert.AreNotEqual("Recovered", row.State);
+            Model.SelectedRecoveryPath = target;
+            Restore(row);
+        }
+
+        [Test]
         public void RecoveryIntoFolderKeepsFileOfTheSameName()
         {
             TrashOnDrive(Drive1, "a.txt", "alpha");

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
@@ -9,6 +10,9 @@ namespace FileWing.Tests
     [TestFixture]
     public class WizardTest : ProgramTest
     {
+        [DllImport("libc")]
+        private static extern int symlink(string target, string link);
+
         private WizardForm ShowWizard()
         {
             WizardForm wizard = new WizardForm(false, false);
@@ -35,10 +39,16 @@ namespace FileWing.Tests
         public void EraseTaskShredsTheChosenFolderWithTheChosenMethod()
         {
             string folder = Folder("a.txt", "sub/b.txt");
+            File.WriteAllText(Path.Combine(Drive2, "c.txt"), "c");
+            symlink(Drive2, Path.Combine(folder, "link"));
 
             Modal(() => new WizardForm(false, false).ShowDialog(view),
                 top => Entered(top) && Post(top, () => Click(top, "SelectDeletion1")),
-                top => Post(top, () => Click(top, "simpleButton1")),
+                top =>
+                {
+                    Assert.AreEqual(1, ((WizardForm)top).radioChooseTask.SelectedIndex);
+                    return Post(top, () => Click(top, "simpleButton1"));
+                },
                 PickFolder("folderBrowserDialog1", folder),
                 top =>
                 {
@@ -53,6 +63,7 @@ namespace FileWing.Tests
             Assert.IsTrue(Get<Control>(view, "panelDeleteFiles").Visible);
             Assert.AreEqual(2, view.shredRowBindingSource.Count);
             WaitFor(() => !File.Exists(Path.Combine(folder, "a.txt")) && !File.Exists(Path.Combine(folder, "sub/b.txt")));
+            Assert.AreEqual("c", File.ReadAllText(Path.Combine(Drive2, "c.txt")));
             Assert.AreEqual(6, Model.selectedDeletionAlgorithm);
             Assert.IsFalse(Model.settingsKeeper.GetValue("WizardOnStartup", true));
         }

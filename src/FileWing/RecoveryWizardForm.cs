@@ -201,6 +201,7 @@ namespace FileWing
             // it.
             DevExpress.XtraEditors.BaseCheckedListBoxControl.CheckedIndexCollection checkedIndex = checkedListBoxControlSelectedFilesToRestore.CheckedIndices;
 
+            tempBindingSource.Clear();
             foreach (int item in checkedIndex)
             {
                 tempBindingSource.Add(rowBindingSource[item]);

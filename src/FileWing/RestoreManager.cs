@@ -17,6 +17,12 @@ namespace FileWing {
         public void restoreSelectedRowsThreaded() {
             // release the previous timer so the view can be closed afterwards
             timer = null;
+            FilesRecovered = 0;
+            FilesFinished = 0;
+            highestDataSize = 0;
+            combinedSize = 0;
+            finished = false;
+            recoverThreads.Clear();
             // The progress percentage in restoreFinishedCallback divides by this count.
             targetNumber = Model.Instance.selectedRows.Count;
             // After the loop, i is the index of the last row, i.e. count minus one. It is clamped
@@ -25,7 +31,6 @@ namespace FileWing {
             foreach (Row r in Model.Instance.selectedRows) {
                 i++;
                 int filesize = r.Size;
-                // combinedSize and highestDataSize are fields and are not reset here.
                 combinedSize += filesize;
                 
                 if (filesize > highestDataSize) {
@@ -104,8 +109,8 @@ namespace FileWing {
                         // finished is read again because threads may complete while the dialog is
                         // open.
                         if (!finished && dr == DialogResult.Yes) {
-                            // On this path the timer is not disposed and keeps ticking.
                             abortThreads();
+                            timer.Dispose();
                         } else {
                             RestoreManager rm = (RestoreManager)state;
                             rm.timer.Dispose();
@@ -283,7 +288,7 @@ namespace FileWing {
                 // Zero-size recycle bin rows are recovered with an empty target. Restored
                 // directories are recorded in RecyclerStrings.
                 if (r.Size == 0 && r.State == Model.Language.GetEntry("recycleBin") && r.Size ==0) {
-                    success = CSWrapper.RecoverFile(r.Fileid, "");
+                    success = CSWrapper.RecoverFile(id, "");
                     if(Directory.Exists(r.File))
                         Model.RecyclerStrings.Add(r.File);
 
@@ -355,11 +360,7 @@ namespace FileWing {
                             }
                         }
                     }
-                    // In this branch and the next, restoreFinishedCallback is called only on
-                    // success.
-                    if (success) {
-                        restoreFinishedCallback(success, id, r.File);
-                    }
+                    restoreFinishedCallback(success, id, r.File);
                 } else {
                     if (!fileExistent) {
                         success = CSWrapper.RecoverFile(id, r.File);
@@ -370,9 +371,7 @@ namespace FileWing {
                         // Example: "C:\d\photo.jpg" is recovered as "C:\d\photo.jpgcopy.jpg".
                         success = CSWrapper.RecoverFile(id, r.File + "copy." + extension);
                     }
-                    if (success) {
-                        restoreFinishedCallback(success, id, r.File);
-                    }
+                    restoreFinishedCallback(success, id, r.File);
                 }
             } catch (ThreadAbortException ta) {
                 System.Diagnostics.Debug.WriteLine(ta.Message);
@@ -399,10 +398,10 @@ namespace FileWing {
         {
             lock (Model.RecoveryThreadSynchLockObject) 
             {
-                Model.recoveredFiles.Enqueue(new Row(fileid, filename, false, -1));
                 FilesFinished++;
                 if (success) 
                 {
+                    Model.recoveredFiles.Enqueue(new Row(fileid, filename, false, -1));
                     FilesRecovered++;
                 }
             }
@@ -416,7 +415,6 @@ namespace FileWing {
         }
         public void filesRecoveredCallback(int progress) 
         {
-            finished = true;
             // I think this is not needed, however, to be save it might not be wrong however.
             // this becomes needed when the data is transfered directly into the view, in that case
             // the restoreFinishedCallback method might be calleb using the clients main thread, then there would not need

@@ -30,6 +30,7 @@ namespace FileWing {
             // Reset so that ScanResult and InnerException describe only the new scan.
             unmanagedException = null;
             scanResult = null;
+            OnFinish -= Controller.finishedScanningDrive;
             OnFinish += Controller.finishedScanningDrive;
 
             ThreadStart start = delegate() {
@@ -61,11 +62,12 @@ namespace FileWing {
         /// Aborts scanningprocess
         /// </summary>
         public void Abort() {
-            if (scanThread != null) {
+            Thread thread = scanThread;
+            if (thread != null) {
                 // Gives the scan up to 3000 ms to end on its own before it is aborted.
-                if (!scanThread.Join(3000)) //if thread is not finished after 3 seconds, abort it
+                if (!thread.Join(3000)) //if thread is not finished after 3 seconds, abort it
                 {
-                    scanThread.Abort();
+                    thread.Abort();
                 }
             }
         }

@@ -33,15 +33,14 @@ namespace FileWing {
         public void AbortOperation() {
             if (running) {
                 try {
+                    ShredderVolumeAPI.StopShredderFormat(drive);
                     // BeginInvoke only queues the log entry, flag reset and controller abort on
-                    // the UI thread and returns at once, so the stop request below is sent without
-                    // waiting for them.
+                    // the UI thread and returns at once.
                     View.Instance.BeginInvoke((MethodInvoker)(delegate() {
                         Model.log("Aborting...");
                         running = false;
                         Controller.AbortShredding();
                     }));
-                    ShredderVolumeAPI.StopShredderFormat(drive);
                 } catch (System.InvalidOperationException e) {
                     Model.log("InvalidOperationException soaked: " + e.Message);
                 } catch (System.NullReferenceException e) {

@@ -30,6 +30,7 @@ namespace FileWing
             // UI delegate, not directly here.
             if(running)
                 try{
+                    ShredderVolumeAPI.StopShredder(drive);
                     MethodInvoker mi;
                     mi = () =>
                              {
@@ -37,15 +38,11 @@ namespace FileWing
                                  running = false;
                                  Controller.AbortShredding();
                              };
-                    // BeginInvoke queues the UI-side abort without waiting, so StopShredder runs
-                    // immediately after.
+                    // BeginInvoke queues the UI-side abort without waiting.
                     View.Instance.BeginInvoke(mi);
-                    ShredderVolumeAPI.StopShredder(drive);
                 }
                 catch (System.InvalidOperationException e)
                 {
-                    // If BeginInvoke throws, for example because the view has no handle,
-                    // StopShredder is not reached.
                     Model.log("InvalidOperationException soaked: " + e.Message);
                     return;
                 }

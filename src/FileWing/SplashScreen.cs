@@ -68,10 +68,14 @@ namespace FileWing
 		{
 			if(frmSplash != null)
 			{
-                frmSplash.wantsToClose = true;
-                // The timer has usually stopped at full opacity, so it must be restarted for the
-                // close to progress.
-                frmSplash.timerOpacity.Enabled = true;
+                // The flags and the timer belong to the splash thread, so they are set there.
+                frmSplash.Invoke((MethodInvoker)delegate
+                {
+                    frmSplash.wantsToClose = true;
+                    // The timer has usually stopped at full opacity, so it must be restarted for
+                    // the close to progress.
+                    frmSplash.timerOpacity.Enabled = true;
+                });
                 // Mono's text drawing is not safe across threads, so the main window is built only
                 // after the splash has faded out.
                 ms_oThread.Join();
@@ -85,11 +89,14 @@ namespace FileWing
         {
             if (frmSplash != null)
             {
-                frmSplash.wantsToClose = true;
-                // Setting isClosing directly starts the fade-out from the current opacity,
-                // skipping the wait for full fade-in.
-                frmSplash.isClosing = true;
-                frmSplash.timerOpacity.Enabled = true;
+                frmSplash.Invoke((MethodInvoker)delegate
+                {
+                    frmSplash.wantsToClose = true;
+                    // Setting isClosing directly starts the fade-out from the current opacity,
+                    // skipping the wait for full fade-in.
+                    frmSplash.isClosing = true;
+                    frmSplash.timerOpacity.Enabled = true;
+                });
             }
         }
 
@@ -105,7 +112,7 @@ namespace FileWing
             ms_oThread = new Thread(new ThreadStart(SplashScreen.ShowForm));
             ms_oThread.IsBackground = true;
             ms_oThread.Start();
-            while (frmSplash == null)
+            while (frmSplash == null || !frmSplash.IsHandleCreated)
                 Thread.Sleep(10);
 
         }

@@ -146,7 +146,7 @@ namespace FileWing
 
                 //set language combo from windows main
                 languageComboWizard.DataSource = languageInfoBindingSource;
-               
+                if (languageInfoBindingSource.Count == 0)
                     foreach (LanguageInfo i in Model.Aft.AllLanguages)
                     {
                         languageInfoBindingSource.Add(i);
@@ -667,6 +667,9 @@ namespace FileWing
 
             foreach (var info in infos)
             {
+                // Links and junctions lead out of the chosen folder, so they are not followed.
+                if ((info.Attributes & FileAttributes.ReparsePoint) != 0)
+                    continue;
                 Type type = info.GetType();
                 // The exact runtime type is compared, so only DirectoryInfo and FileInfo instances
                 // are handled.
@@ -1144,7 +1147,7 @@ namespace FileWing
             // 
             // radioChooseTask
             // 
-            this.radioChooseTask.EditValue = true;
+            this.radioChooseTask.EditValue = 2;
             this.radioChooseTask.Location = new System.Drawing.Point(301, 258);
             this.radioChooseTask.Name = "radioChooseTask";
             this.radioChooseTask.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12.75F);
@@ -1153,9 +1156,9 @@ namespace FileWing
             this.radioChooseTask.Properties.Appearance.Options.UseForeColor = true;
             this.radioChooseTask.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.radioChooseTask.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "Find deleted files to restore"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "Erase files"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(true, "Just let me try out the program a bit")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Find deleted files to restore"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Erase files"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Just let me try out the program a bit")});
             this.radioChooseTask.Size = new System.Drawing.Size(34, 87);
             this.radioChooseTask.TabIndex = 0;
             this.radioChooseTask.Visible = false;

@@ -375,9 +375,7 @@ namespace DevExpress.XtraEditors
             get { return selectedIndex; }
             set
             {
-                selectedIndex = value;
-                editValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
-                UpdateChecks();
+                EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
             }
         }
 

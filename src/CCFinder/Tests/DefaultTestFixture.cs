@@ -22,7 +22,7 @@ namespace CCFinder.Tests
         /// </summary>
         private readonly String version = C.VersionString;
         private readonly float versionFloat = C.Version;
-        private readonly String year;
+        private readonly String year = DateTime.Now.Year.ToString();
         /// <summary>
         /// This is static, so entries persist across tests in this fixture and the teardown sees
         /// all of them.
