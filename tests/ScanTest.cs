@@ -43,7 +43,7 @@ namespace FileWing.Tests
             Assert.AreEqual("Recoverable", kept.State);
             Assert.IsFalse(gone.Recoverable);
             Assert.AreEqual("Not recoverable", gone.State);
-            Assert.IsTrue(binned.sven);
+            Assert.IsTrue(binned.shellRecycleBinEntry);
             Assert.AreEqual(6, binned.Size);
             Assert.AreEqual("In the recycle bin", binned.State);
         }

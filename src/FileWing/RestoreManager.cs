@@ -219,7 +219,7 @@ namespace FileWing {
                 }
 
                 // if we have a recycle bin file
-                if (r.sven) {
+                if (r.shellRecycleBinEntry) {
                     String targetPath = "";
                     String path = "";
                     if (!string.IsNullOrEmpty(Model.SelectedRecoveryPath))

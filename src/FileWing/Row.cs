@@ -21,7 +21,7 @@ namespace FileWing  {
         /// True marks an entry that is restored through the shell recycle bin verb rather than by
         /// file id.
         /// </summary>
-        public bool sven;
+        public bool shellRecycleBinEntry;
         
         /// <summary>
         /// Creates a new file listing row with the passed parameters

@@ -185,7 +185,7 @@ namespace FileWing
                 if (!Model.Instance.drivesCopy.Exists(drive => file.Replace('/', '\\').StartsWith(drive)))
                     continue;
                 Row row = new Row(0, file, true, item.Size);
-                row.sven = true;
+                row.shellRecycleBinEntry = true;
                 row.State = Model.Language.GetEntry("recycleBin");
                 row.Picture = Resources._40recycled;
                 rowBindingSource.Add(row);
