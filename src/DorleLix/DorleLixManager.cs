@@ -28,11 +28,7 @@ namespace DorleLix
             // Null until ShowTooltip has been called once.
             get
             {
-                if (windowInstance != null)
-                {
-                    return windowInstance;
-                }
-                return null;
+                return windowInstance;
             }
             set
             {

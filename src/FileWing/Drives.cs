@@ -31,14 +31,7 @@ namespace FileWing
         {
             get
             {
-                if (DriveLetter.Contains(":"))
-                {
-                    return DriveLetter;
-                }
-                else
-                {
-                    return DriveLetter;
-                }
+                return DriveLetter;
             }
         }
         public string DriveLetter { get; set; }

@@ -47,8 +47,7 @@ namespace FileWing
             // The callback has to reach the operation before it starts, because it is passed on
             // when shredding begins.
             Operation.SetCallBackMethod(Callback);
-            bool b = Operation.executeOperation();
-            if (b == false)
+            if (!Operation.executeOperation())
             {
                 Model.log("Wont work");
                 var label = new LabelControl();

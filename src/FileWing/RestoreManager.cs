@@ -162,8 +162,7 @@ namespace FileWing {
                     string FullPath = Path.Combine(folderPath, ExtendedProperty);
                     if (size == folderItem.Size && fileName == FullPath)
                     {
-                        bool result = Undelete(folderItem);
-                        return result;
+                        return Undelete(folderItem);
                     }
 
                 }
@@ -184,14 +183,14 @@ namespace FileWing {
             try
             {
                 // Verb names are upper-cased before matching, so case does not matter.
-                foreach (FolderItemVerb Item2 in Item.Verbs())
+                foreach (FolderItemVerb verb in Item.Verbs())
                 {
-                    if (Item2.Name.ToUpper().Contains("WIEDERHERSTELLEN") || 
-                        Item2.Name.ToUpper().Contains("ESTORE") || 
-                        Item2.Name.ToUpper().Contains("NDELETE")
+                    if (verb.Name.ToUpper().Contains("WIEDERHERSTELLEN") || 
+                        verb.Name.ToUpper().Contains("ESTORE") || 
+                        verb.Name.ToUpper().Contains("NDELETE")
                         )
                     {
-                        Item2.DoIt();
+                        verb.DoIt();
                         return true;
                     }
                 }
@@ -287,7 +286,7 @@ namespace FileWing {
 
                 // Zero-size recycle bin rows are recovered with an empty target. Restored
                 // directories are recorded in RecyclerStrings.
-                if (r.Size == 0 && r.State == Model.Language.GetEntry("recycleBin") && r.Size ==0) {
+                if (r.Size == 0 && r.State == Model.Language.GetEntry("recycleBin")) {
                     success = CSWrapper.RecoverFile(id, "");
                     if(Directory.Exists(r.File))
                         Model.RecyclerStrings.Add(r.File);
@@ -353,7 +352,7 @@ namespace FileWing {
                         newExists = File.Exists(targetFilename);
                         oldExists = File.Exists(r.File);
                         if (!newExists) {
-                            if (!fileExistent && oldExists != false) {
+                            if (!fileExistent && oldExists) {
                                 File.Move(r.File, targetFilename);
                             } else {
                                 success = false;
