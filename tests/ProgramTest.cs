@@ -26,6 +26,7 @@ namespace FileWing.Tests
             Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "home"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "home/.config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "home/.local/share"));
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Root, "home"));
             Environment.SetEnvironmentVariable("SHREDDER_DRIVES", Path.Combine(Root, "d1") + ":" + Path.Combine(Root, "d2"));
             Directory.CreateDirectory(Path.Combine(Root, "home/.config"));
         }
